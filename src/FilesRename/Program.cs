@@ -19,13 +19,12 @@ namespace FilesRename
             bool createted = !mutex.WaitOne(200, false);
 
             string argsstr = "";
-            // With no arguments argsstr is null, so no WM_COPYDATA is sent. Otherwise each
-            // argument gets a leading space: "a" and "b" become " a b".
+            // With no arguments argsstr is null, so no WM_COPYDATA is sent. Otherwise the
+            // arguments are joined by spaces: "a" and "b" become "a b".
             if (args.Length <= 0)
                 argsstr = null;
             else
-                for (int i = 0; i < args.Length; i++)
-                    argsstr = argsstr + " " + args[i];
+                argsstr = string.Join(" ", args);
             if (!createted)
             {
                 Application.EnableVisualStyles();
