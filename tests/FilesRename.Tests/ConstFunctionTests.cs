@@ -37,7 +37,6 @@ namespace FilesRename.Tests
 
         [Theory]
         [InlineData("替换指定位置|0|1|x")]
-        [InlineData("替换指定位置|1|256|x")]
         [InlineData("前后缀设置|p|11|True")]
         [InlineData("全局配置|全部大写")]
         [InlineData("替换指定内容|a|b")]

@@ -185,6 +185,18 @@ namespace FilesRename.Tests
         }
 
         [Fact]
+        public void KeysSelectAndRemoveAndSplitterCollapses()
+        {
+            AddRules(FiveRules.Take(2).ToArray());
+            Ui.Call(form, "lvCondition_KeyDowm", Rules, new KeyEventArgs(Keys.Control | Keys.A));
+            Assert.Equal(2, Rules.SelectedItems.Count);
+            Ui.Answer(() => Ui.Call(form, "lvCondition_KeyDowm", Rules, new KeyEventArgs(Keys.Delete)), Ui.Reply(ConstValue.MsgTextDelCnfmMulti, DialogResult.Yes));
+            Assert.Empty(Rules.Items);
+            Ui.Call(form, "splitter1_MouseDoubleClick", Ui.Get<Splitter>(form, "splitter1"), new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+            Assert.Equal(25, Ui.Get<GroupBox>(form, "gBoxCondition").Height);
+        }
+
+        [Fact]
         public void FilesComeInThroughBothDialogs()
         {
             string folder = Ui.NewFolder("a.txt", "b.txt", "c.doc");
