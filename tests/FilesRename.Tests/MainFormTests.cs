@@ -70,6 +70,12 @@ namespace FilesRename.Tests
             Ui.Call(form, "addCFGFile", file);
         }
 
+        /// <summary>Lists the folder's entries as a drop or a start argument does.</summary>
+        void AddFiles(string folder, string[] names, params Action<Form>[] answers)
+        {
+            Ui.Answer(() => Ui.Call(form, "AddFilesList", new object[] { names.Select(n => Path.Combine(folder, n)).ToArray() }), answers);
+        }
+
         [Fact]
         public void RuleOfEachKindIsAddedThroughTheDialog()
         {
@@ -225,7 +231,7 @@ namespace FilesRename.Tests
         public void RemoveAndClearAskThenRemove()
         {
             string folder = Ui.NewFolder("a.txt", "b.txt", "c.txt");
-            Ui.Call(form, "AddFilesList", new object[] { new[] { "a.txt", "b.txt", "c.txt" }.Select(n => Path.Combine(folder, n)).ToArray() });
+            AddFiles(folder, new[] { "a.txt", "b.txt", "c.txt" });
             Files.Items[0].Selected = Files.Items[2].Selected = true;
             Click("tsBtnDelFiles", Ui.Reply(ConstValue.MsgTextDelCnfmMulti, DialogResult.Yes));
             Assert.Equal(new[] { "b.txt" }, Texts(Files, 0));
@@ -240,8 +246,7 @@ namespace FilesRename.Tests
             string folder = Ui.NewFolder("IMG_0001.JPG", "IMG_0002.JPG", "notes.txt");
             Directory.CreateDirectory(Path.Combine(folder, "sub"));
             AddRules(FiveRules);
-            Ui.Answer(() => Ui.Call(form, "AddFilesList", new object[] { new[] { "IMG_0001.JPG", "IMG_0002.JPG", "notes.txt", "sub" }.Select(n => Path.Combine(folder, n)).ToArray() }),
-                Choose(Path.Combine(folder, "sub"), true, false));
+            AddFiles(folder, new[] { "IMG_0001.JPG", "IMG_0002.JPG", "notes.txt", "sub" }, Choose(Path.Combine(folder, "sub"), true, false));
             Click("tsBtnPreview");
             Assert.Equal(new[] { "PIC_001NEWTO_0001.jpg", "PIC_002NEWTO_0002.jpg", "PIC_003NEWES.jpg", "PIC_004NEW.JPG" }, Texts(Files, 1));
             Assert.Equal(FiveRules, Texts(Rules, 1));
@@ -263,8 +268,7 @@ namespace FilesRename.Tests
             string folder = Ui.NewFolder("IMG_0001.JPG", "IMG_0002.JPG", "photo_0002.JPG", "notes.txt", "gone.txt");
             Directory.CreateDirectory(Path.Combine(folder, "IMG_sub"));
             AddRules(FiveRules[0]);
-            Ui.Answer(() => Ui.Call(form, "AddFilesList", new object[] { new[] { "IMG_0001.JPG", "IMG_0002.JPG", "notes.txt", "gone.txt", "IMG_sub" }.Select(n => Path.Combine(folder, n)).ToArray() }),
-                Choose(Path.Combine(folder, "IMG_sub"), true, false));
+            AddFiles(folder, new[] { "IMG_0001.JPG", "IMG_0002.JPG", "notes.txt", "gone.txt", "IMG_sub" }, Choose(Path.Combine(folder, "IMG_sub"), true, false));
             Click("tsBtnRename", Ui.Reply(ConstValue.MsgTextPrvCnfm, DialogResult.Yes));
             Assert.Equal(new[] { "photo_0001.JPG", "photo_0002.JPG", "notes.txt", "gone.txt", "photo_sub" }, Texts(Files, 1));
             File.Delete(Path.Combine(folder, "gone.txt"));
