@@ -99,6 +99,7 @@ namespace FilesRename
                 // handle is 0.
                 Microsoft.Win32.RegistryKey keyrun = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"AllFilesystemObjects\shell\" + ConstFunction.AssemblyProduct());
                 if (keyrun != null)
+                using (keyrun)
                 {
                     // A value that does not parse as an integer makes Convert.ToInt32 throw here.
                     int instance = System.Convert.ToInt32(keyrun.GetValue("MainHandle", "0").ToString());

@@ -58,6 +58,7 @@ namespace FilesRename {
 			// shell key in HKEY_CLASSES_ROOT, so it can be read back from that key.
 			RegistryKey regkey = Registry.ClassesRoot.CreateSubKey(@"AllFilesystemObjects\shell\" + ConstFunction.AssemblyProduct());
 			regkey.SetValue("MainHandle",Handle.ToInt32().ToString(),Microsoft.Win32.RegistryValueKind.String);
+			regkey.Close();
 
 
 			Text = ConstFunction.AssemblyProduct() + string.Format(" {0} 免费版本 示例软件站 - www.tools.example", Assembly.GetExecutingAssembly().GetName().Version.ToString());

@@ -32,6 +32,7 @@ namespace FilesRename
 
                 Application.Run(new MainForm(argsstr));
 
+                mutex.ReleaseMutex();
                 mutex.Close();
             }
             else
