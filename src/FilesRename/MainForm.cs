@@ -63,19 +63,19 @@ namespace FilesRename {
 
 			Text = ConstFunction.AssemblyProduct() + string.Format(" {0} 免费版本 示例软件站 - www.tools.example", Assembly.GetExecutingAssembly().GetName().Version.ToString());
 			appFullPath = Application.ExecutablePath;
-			tsBtnNewCDT.Tag = 1000;
-			tsBtnModifyCDT.Tag = 1001;
-			tsBtnDelCDT.Tag = 1002;
-			tsBtnLoadFiles.Tag = 2000;
-			tsBtnLoadDirectory.Tag = 2001;
-			tsBtnDelFiles.Tag = 2002;
-			tsBtnClearFiles.Tag = 2003;
-			tsBtnExportCDT.Tag = 3000;
-			tsBtnImportCDT.Tag = 3001;
-			tsBtnPreview.Tag = 4000;
-			tsBtnRename.Tag = 4001;
-			tsBtnAbout.Tag = 8000;
-			tsBtnExit.Tag = 9000;
+			tsBtnNewCDT.Tag = ConstValue.NewCDT;
+			tsBtnModifyCDT.Tag = ConstValue.ModifyCDT;
+			tsBtnDelCDT.Tag = ConstValue.DelCDT;
+			tsBtnLoadFiles.Tag = ConstValue.AddFiles;
+			tsBtnLoadDirectory.Tag = ConstValue.AddDirec;
+			tsBtnDelFiles.Tag = ConstValue.DelFiles;
+			tsBtnClearFiles.Tag = ConstValue.ClearFiles;
+			tsBtnExportCDT.Tag = ConstValue.ExportCDT;
+			tsBtnImportCDT.Tag = ConstValue.ImportCDT;
+			tsBtnPreview.Tag = ConstValue.Preview;
+			tsBtnRename.Tag = ConstValue.Rename;
+			tsBtnAbout.Tag = ConstValue.About;
+			tsBtnExit.Tag = ConstValue.Exit;
 
 			// Removes the sample rows that InitializeComponent puts into both lists.
 			lvCondition.Items.Clear();
@@ -119,19 +119,19 @@ namespace FilesRename {
 			// Tag converts to 0 and matches no case, so tsBtnRegist does nothing here and is
 			// handled only through its drop-down items.
 			switch(Convert.ToInt32(e.ClickedItem.Tag)) {
-				case 1000: { AddCDT(); break; }
-				case 1001: { EdtCDT(); break; }
-				case 1002: { DelCDT(); break; }
-				case 2000: { AddFile(); break; }
-				case 2001: { AddPath(); break; }
-				case 2002: { DelFiles(); break; }
-				case 2003: { ClearFiles(); break; }
-				case 3000: { ExportCfg(); break; }
-				case 3001: { ImportCfg(); break; }
-				case 4000: { Preview(); break; }
-				case 4001: { Rename(); break; }
-				case 8000: { ShowAbout(); break; }
-				case 9000: { ExitPgm(); break; }
+				case ConstValue.NewCDT: { AddCDT(); break; }
+				case ConstValue.ModifyCDT: { EdtCDT(); break; }
+				case ConstValue.DelCDT: { DelCDT(); break; }
+				case ConstValue.AddFiles: { AddFile(); break; }
+				case ConstValue.AddDirec: { AddPath(); break; }
+				case ConstValue.DelFiles: { DelFiles(); break; }
+				case ConstValue.ClearFiles: { ClearFiles(); break; }
+				case ConstValue.ExportCDT: { ExportCfg(); break; }
+				case ConstValue.ImportCDT: { ImportCfg(); break; }
+				case ConstValue.Preview: { Preview(); break; }
+				case ConstValue.Rename: { Rename(); break; }
+				case ConstValue.About: { ShowAbout(); break; }
+				case ConstValue.Exit: { ExitPgm(); break; }
 			}
 		}
 
@@ -616,11 +616,10 @@ namespace FilesRename {
 
         #region 消息
         protected override void DefWndProc(ref Message m) {
-            int msg = m.Msg;
-            switch (msg) {
-                // 74 is WM_COPYDATA. The string taken from the message goes through the same path
-                // as a start-up argument.
-                case 74: autoAddFiles(APICommon.ReceiveMessage(ref m)); break;
+            switch (m.Msg) {
+                // The string taken from the message goes through the same path as a start-up
+                // argument.
+                case APICommon.WM_COPYDATA: autoAddFiles(APICommon.ReceiveMessage(ref m)); break;
             }
             base.DefWndProc(ref m);
         }
