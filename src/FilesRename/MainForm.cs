@@ -143,10 +143,10 @@ namespace FilesRename {
 			if (lvCondition.Items.Count < 1) {
 				return;
 			}
-			sFileDialog.Title = "保存配置";
+			sFileDialog.Title = ConstValue.DlgTitalSave;
 			if (sFileDialog.ShowDialog() == DialogResult.OK) {
 				using (StreamWriter sw = new StreamWriter(sFileDialog.FileName)) {
-					sw.WriteLine("[FilesRename Config]");
+					sw.WriteLine(ConstValue.TitleCFG);
 					for (int i = 0; i < lvCondition.Items.Count; i++) {
 						sw.WriteLine(lvCondition.Items[i].SubItems[1].Text);
 					}
@@ -158,7 +158,7 @@ namespace FilesRename {
 			oFileDialog.DefaultExt = "rncfg";
 			oFileDialog.Filter = "规则文件|*.rncfg";
 			oFileDialog.Multiselect = false;
-			oFileDialog.Title = "打开配置文件";
+			oFileDialog.Title = ConstValue.DlgTitalOpen;
 			if (oFileDialog.ShowDialog() == DialogResult.OK) {
 				addCFGFile(oFileDialog.FileName);
 			}
@@ -179,8 +179,8 @@ namespace FilesRename {
 					string line = data;
 					// An empty file passes this check and adds no rules.
 					if (data != null) {
-						if (line != "[FilesRename Config]") {
-							MessageBox.Show("读取的文件不是配置文件！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						if (line != ConstValue.TitleCFG) {
+							MessageBox.Show(ConstValue.ErrCFG, ConstValue.MsgTitalErr, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
 						}
 					}
@@ -201,7 +201,7 @@ namespace FilesRename {
 					ConstFunction.ColorLine(lvCondition, orgCount, lvCondition.Items.Count - 1);
 				}
 			} catch {
-				MessageBox.Show("读取配置文件失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ConstValue.ErrReadCFG, ConstValue.MsgTitalErr, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			// Runs even after a read failure.
 			HasPriview = false;
@@ -240,17 +240,17 @@ namespace FilesRename {
 					fmCondition.Dispose();
 				}
 			} else {
-				MessageBox.Show("请确定选中‘一条’记录！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(ConstValue.MsgTextSelectOne, ConstValue.MsgTitalInfo, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 		}
 		// 移除条件
 		private void DelCDT() {
 			if (lvCondition.SelectedItems.Count < 1) {
-				MessageBox.Show("没有选中要移除的条目！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(ConstValue.ErrEmpty, ConstValue.MsgTitalInfo, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			if (MessageBox.Show("请确认是否要移除选定的条目？", "请确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
+			if (MessageBox.Show(ConstValue.MsgTextDelCnfmMulti, ConstValue.MsgTitalCnfm, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
 				return;
 			}
 			HasPriview = false;
@@ -264,7 +264,7 @@ namespace FilesRename {
 			oFileDialog.DefaultExt = "*";
 			oFileDialog.Filter = "所有文件|*.*";
 			oFileDialog.Multiselect = true;
-			oFileDialog.Title = "添加更名文件";
+			oFileDialog.Title = ConstValue.DlgTitalFileOpen;
 			if(oFileDialog.ShowDialog() == DialogResult.OK) {
 				string[] filenames = oFileDialog.FileNames;
 				AddFilesList(filenames);
@@ -307,8 +307,8 @@ namespace FilesRename {
 					}
 				} else {
 					myMessageBox MB = new myMessageBox(showAllBtn);
-					MB.Text = "添加文件|文件夹";
-					MB.lblMessage.Text = string.Format("{0}\r\n添加文件夹下的文件还是该文件夹？\r\n\r\n选择“是”添加文件，选择“否”添加文件夹。", str);
+					MB.Text = ConstValue.DlgTitalFileOpenType;
+					MB.lblMessage.Text = string.Format(ConstValue.MsgTextAddType, str);
 					MB.ShowDialog();
 					int TheDlgAnswer = MB.TheAnswer;
 					MB.Dispose();
@@ -347,10 +347,10 @@ namespace FilesRename {
 		// 移除条目
 		private void DelFiles() {
 			if (lvList.SelectedItems.Count < 1) {
-				MessageBox.Show("没有选中要移除的条目！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(ConstValue.ErrEmpty, ConstValue.MsgTitalInfo, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			if (MessageBox.Show("请确认是否要移除选定的条目？", "请确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
+			if (MessageBox.Show(ConstValue.MsgTextDelCnfmMulti, ConstValue.MsgTitalCnfm, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
 				return;
 			}
 			// 要操作的是选中条，一行一行操作会导致bgIndex在移除中途产生变化，出现错误的颜色行
@@ -361,7 +361,7 @@ namespace FilesRename {
 
 		// 清空条目
 		private void ClearFiles() {
-			if (MessageBox.Show("请确认是否要清空文件列表？", "请确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
+			if (MessageBox.Show(ConstValue.MsgTextDelCnfmAll, ConstValue.MsgTitalCnfm, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
 				return;
 			}
 			lvList.Items.Clear();
@@ -369,7 +369,7 @@ namespace FilesRename {
 		// 预览
 		private void Preview() {
 			if (lvCondition.Items.Count < 1) {
-				MessageBox.Show("没有配置条件，请填写配置条件。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(ConstValue.MsgTextCFGZero, ConstValue.MsgTitalInfo, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			ConditionValue[] pdtValue = new ConditionValue[lvCondition.Items.Count];
@@ -411,23 +411,23 @@ namespace FilesRename {
 			// Renaming needs a current preview. Answering Yes only runs the preview and returns,
 			// so the user must click again to rename.
 			if (!HasPriview) {
-				if (MessageBox.Show("还没有执行预览，为了安全考虑，请先执行预览。现在执行预览吗？", "请确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+				if (MessageBox.Show(ConstValue.MsgTextPrvCnfm, ConstValue.MsgTitalCnfm, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 					Preview();
 				}
 				return;
 			}
-			if (MessageBox.Show("确定现在要进行重命名吗？", "请确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
+			if (MessageBox.Show(ConstValue.MsgTextRenameCnfm, ConstValue.MsgTitalCnfm, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
 				return;
 			}
 			foreach (ListViewItem item in lvList.Items) {
 				// Each row's outcome is written to the status column, and rows with no new name or
 				// no directory are skipped.
 				if (item.SubItems[1].Text == "") {
-					item.SubItems[2].Text = "无新名称";
+					item.SubItems[2].Text = ConstValue.OprNoNewName;
 					continue;
 				}
 				if (item.Tag.ToString() == "") {
-					item.SubItems[2].Text = "丢失路径";
+					item.SubItems[2].Text = ConstValue.OprLosePath;
 					continue;
 				}
 				string orgFile = item.Tag.ToString() + "\\" + item.SubItems[0].Text;
@@ -436,23 +436,23 @@ namespace FilesRename {
 				// retry.
 				if (!File.Exists(orgFile)) {
 					if (!Directory.Exists(orgFile)) {
-						item.SubItems[2].Text = "无原文件";
+						item.SubItems[2].Text = ConstValue.OprNoFile;
 					} else {
 						if (RenameOnePath(orgFile, newFile)) {
-							item.SubItems[2].Text = "成功";
+							item.SubItems[2].Text = ConstValue.OprSucess;
 						} else {
-							item.SubItems[2].Text = "失败";
+							item.SubItems[2].Text = ConstValue.OprLose;
 						}
 					}
 					continue;
 				} else {
 					// Identical names are reported as unchanged and the disk is not touched.
 					if (item.SubItems[0].Text.CompareTo(item.SubItems[1].Text) == 0) {
-						item.SubItems[2].Text = "未更改";
+						item.SubItems[2].Text = ConstValue.OprNoChange;
 						continue;
 					}
 					if (RenameOneFile(orgFile, newFile)) {
-						item.SubItems[2].Text = "成功";
+						item.SubItems[2].Text = ConstValue.OprSucess;
 						continue;
 					}
 					// Reached only when the first move failed. If nothing exists at the new name,
@@ -472,10 +472,10 @@ namespace FilesRename {
 						item.SubItems[1].Text = ConstFunction.GetFileName(newFile);
 					}
 					if (RenameOneFile(orgFile, newFile)) {
-						item.SubItems[2].Text = "成功";
+						item.SubItems[2].Text = ConstValue.OprSucess;
 						continue;
 					} else {
-						item.SubItems[2].Text = "失败";
+						item.SubItems[2].Text = ConstValue.OprLose;
 					}
 				}
 			}
