@@ -175,10 +175,9 @@ namespace FilesRename {
 			}
 			try {
 				using (StreamReader sr = new StreamReader(filename)) {
-					string data = sr.ReadLine();
-					string line = data;
+					string line = sr.ReadLine();
 					// An empty file passes this check and adds no rules.
-					if (data != null) {
+					if (line != null) {
 						if (line != ConstValue.TitleCFG) {
 							MessageBox.Show(ConstValue.ErrCFG, ConstValue.MsgTitalErr, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
@@ -266,8 +265,7 @@ namespace FilesRename {
 			oFileDialog.Multiselect = true;
 			oFileDialog.Title = ConstValue.DlgTitalFileOpen;
 			if(oFileDialog.ShowDialog() == DialogResult.OK) {
-				string[] filenames = oFileDialog.FileNames;
-				AddFilesList(filenames);
+				AddFilesList(oFileDialog.FileNames);
 			}
 		}
 		// 添加路径
@@ -282,8 +280,7 @@ namespace FilesRename {
 			if (Directory.Exists(path)) {
 				// Only the folder's top-level files are added. A path that doesn't exist adds
 				// nothing.
-				string[] filenames = Directory.GetFiles(path);
-				AddFilesList(filenames);
+				AddFilesList(Directory.GetFiles(path));
 			}
 		}
 
@@ -461,9 +458,9 @@ namespace FilesRename {
 					// The suffix is padded to the digit count of the list size. With 150 rows the
 					// width is 3, so "a.jpg" becomes "a_002.jpg", then "a_003.jpg" while that
 					// exists. Numbering starts at 2.
-					int Zero = lvList.Items.Count.ToString().Length;
+					int width = lvList.Items.Count.ToString().Length;
 					while(File.Exists(newFile)) {
-						newFile = item.Tag.ToString() + "\\" + Path.GetFileNameWithoutExtension(item.SubItems[1].Text) + "_" + (i.ToString()).PadLeft(Zero, '0') + Path.GetExtension(item.SubItems[1].Text);
+						newFile = item.Tag.ToString() + "\\" + Path.GetFileNameWithoutExtension(item.SubItems[1].Text) + "_" + i.ToString().PadLeft(width, '0') + Path.GetExtension(item.SubItems[1].Text);
 						i++;
 					}
 					// The new-name column changes only when a suffix was added, so it shows the
@@ -630,8 +627,7 @@ namespace FilesRename {
                 if (Path.GetExtension(path).ToLower() == ".rncfg") {
                     addCFGFile(path);
                 } else {
-                    string[] s = { path };
-                    AddFilesList(s, false);
+                    AddFilesList(new string[] { path }, false);
                 }
             } catch {
                 return;
