@@ -33,7 +33,7 @@ namespace FilesRename
         private Label label8;
         private Label label9;
         private bool NewConditonFlag = true;
-        private ListView _fLV;
+        private ListView lvCondition;
         private TabControl tabCondition;
         private TextBox txtFixContent;
         private TextBox txtNewC;
@@ -54,14 +54,14 @@ namespace FilesRename
         public FM_Condition(ConditionValue cv, ListView lv)
         {
             this.InitializeComponent();
-            this._fLV = lv;
-            int num = 0;
+            this.lvCondition = lv;
+            int index = 0;
             foreach (TabPage tp in this.tabCondition.TabPages)
             {
                 // CfgTab needs at least as many entries as there are tabs, or this indexing
                 // throws.
-                tp.Text = ConstValue.CfgTab[num];
-                num = num + 1;
+                tp.Text = ConstValue.CfgTab[index];
+                index++;
             }
             this.cbGlobal.Items.Clear();
             foreach (string s in ConstValue.CfgGlobal)
@@ -75,19 +75,19 @@ namespace FilesRename
             if (cv.ConditionType == -1)
             {
                 this.tabCondition.TabPages[0].Show();
-                this.btnContent.Text = "添加";
-                this.btnExtension.Text = "添加";
-                this.btnPosition.Text = "添加";
-                this.btnGlobal.Text = "添加";
-                this.btnAttach.Text = "添加";
+                this.btnContent.Text = ConstValue.CfgAdd;
+                this.btnExtension.Text = ConstValue.CfgAdd;
+                this.btnPosition.Text = ConstValue.CfgAdd;
+                this.btnGlobal.Text = ConstValue.CfgAdd;
+                this.btnAttach.Text = ConstValue.CfgAdd;
             }
             else
             {
-                this.btnContent.Text = "保存";
-                this.btnExtension.Text = "保存";
-                this.btnPosition.Text = "保存";
-                this.btnGlobal.Text = "保存";
-                this.btnAttach.Text = "保存";
+                this.btnContent.Text = ConstValue.CfgEdt;
+                this.btnExtension.Text = ConstValue.CfgEdt;
+                this.btnPosition.Text = ConstValue.CfgEdt;
+                this.btnGlobal.Text = ConstValue.CfgEdt;
+                this.btnAttach.Text = ConstValue.CfgEdt;
                 this.NewConditonFlag = false;
                 // ConditionType is a tab index in the order pages were added to tabCondition:
                 // prefix/suffix (tabPage5) is 3 and global (tabPage4) is 4. Reordering pages
@@ -123,7 +123,7 @@ namespace FilesRename
             if (ConstFunction.CheckFileNamePass(this.txtFixContent.Text, true, false))
             {
                 // A digit count of 0 adds no numbering.
-                ConstFunction.AddFixContent(this._fLV, this.txtFixContent.Text, Convert.ToInt32(this.udFixNumber.Value), this.ckbIsPreFix.Checked, this.NewConditonFlag);
+                ConstFunction.AddFixContent(this.lvCondition, this.txtFixContent.Text, Convert.ToInt32(this.udFixNumber.Value), this.ckbIsPreFix.Checked, this.NewConditonFlag);
             }
         }
 
@@ -133,7 +133,7 @@ namespace FilesRename
             // tooltip allows *, ? and : as wildcards there.
             if (ConstFunction.CheckFileNamePass(this.txtOrgC.Text, true, false, false) && ConstFunction.CheckFileNamePass(this.txtNewC.Text, true, false))
             {
-                ConstFunction.AddContent(this._fLV, this.txtOrgC.Text.ToString(), this.txtNewC.Text.ToString(), this.ckbCase.Checked, this.NewConditonFlag);
+                ConstFunction.AddContent(this.lvCondition, this.txtOrgC.Text, this.txtNewC.Text, this.ckbCase.Checked, this.NewConditonFlag);
             }
         }
 
@@ -141,7 +141,7 @@ namespace FilesRename
         {
             if (ConstFunction.CheckFileNamePass(this.txtOrgExt.Text, true, false) && ConstFunction.CheckFileNamePass(this.txtNewExt.Text, true, false))
             {
-                ConstFunction.AddExt(this._fLV, this.txtOrgExt.Text, this.txtNewExt.Text, this.NewConditonFlag);
+                ConstFunction.AddExt(this.lvCondition, this.txtOrgExt.Text, this.txtNewExt.Text, this.NewConditonFlag);
             }
         }
 
@@ -149,14 +149,14 @@ namespace FilesRename
         {
             // No check is needed: cbGlobal is a DropDownList, so its Text is always a CfgGlobal
             // entry.
-            ConstFunction.AddGlobal(this._fLV, this.cbGlobal.Text, this.NewConditonFlag);
+            ConstFunction.AddGlobal(this.lvCondition, this.cbGlobal.Text, this.NewConditonFlag);
         }
 
         private void btnPosition_Click(object sender, EventArgs e)
         {
             if (ConstFunction.CheckFileNamePass(this.txtPosC.Text, true, false))
             {
-                ConstFunction.AddPos(this._fLV, Convert.ToInt32(this.udStartIndex.Value), Convert.ToInt32(this.udEndIndex.Value), this.txtPosC.Text.ToString(), this.NewConditonFlag);
+                ConstFunction.AddPos(this.lvCondition, Convert.ToInt32(this.udStartIndex.Value), Convert.ToInt32(this.udEndIndex.Value), this.txtPosC.Text, this.NewConditonFlag);
             }
         }
 
@@ -363,31 +363,19 @@ namespace FilesRename
             this.label5.TabIndex = 13;
             this.label5.Text = "起始位置：";
             this.udEndIndex.Location = new System.Drawing.Point(0x100, 0x23);
-            NumericUpDown endIndexMaxBox = this.udEndIndex;
-            int[] bits = new int[4];
-            bits[0] = 0xff;
-            endIndexMaxBox.Maximum = new decimal(bits);
+            this.udEndIndex.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             this.udEndIndex.Name = "udEndIndex";
             this.udEndIndex.Size = new System.Drawing.Size(60, 0x15);
             this.udEndIndex.TabIndex = 6;
             this.tTipCondition.SetToolTip(this.udEndIndex, "文件名中获取内容的长度");
             this.udStartIndex.Location = new System.Drawing.Point(0x75, 0x23);
-            NumericUpDown startIndexMaxBox = this.udStartIndex;
-            bits = new int[4];
-            bits[0] = 0xff;
-            startIndexMaxBox.Maximum = new decimal(bits);
-            NumericUpDown startIndexMinBox = this.udStartIndex;
-            bits = new int[4];
-            bits[0] = 1;
-            startIndexMinBox.Minimum = new decimal(bits);
+            this.udStartIndex.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            this.udStartIndex.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.udStartIndex.Name = "udStartIndex";
             this.udStartIndex.Size = new System.Drawing.Size(60, 0x15);
             this.udStartIndex.TabIndex = 5;
             this.tTipCondition.SetToolTip(this.udStartIndex, "文件名中获取内容的启始的位置");
-            NumericUpDown startIndexValueBox = this.udStartIndex;
-            bits = new int[4];
-            bits[0] = 1;
-            startIndexValueBox.Value = new decimal(bits);
+            this.udStartIndex.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.btnPosition.Location = new System.Drawing.Point(0xf1, 0x59);
             this.btnPosition.Name = "btnPosition";
             this.btnPosition.Size = new System.Drawing.Size(0x4b, 0x17);
@@ -464,10 +452,7 @@ namespace FilesRename
             this.tabPage5.Text = "[前后缀设置]";
             this.tabPage5.UseVisualStyleBackColor = true;
             this.udFixNumber.Location = new System.Drawing.Point(0x75, 0x3e);
-            NumericUpDown fixNumberMaxBox = this.udFixNumber;
-            int[] fixBits = new int[4];
-            fixBits[0] = 10;
-            fixNumberMaxBox.Maximum = new decimal(fixBits);
+            this.udFixNumber.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
             this.udFixNumber.Name = "udFixNumber";
             this.udFixNumber.Size = new System.Drawing.Size(100, 0x15);
             this.udFixNumber.TabIndex = 4;
