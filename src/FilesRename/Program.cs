@@ -14,18 +14,18 @@ namespace FilesRename
         static void Main(string[] args)
         {
             Mutex mutex = new Mutex(false, "test-6339fdf3-7756-4f72-84c5-e8bc9e76284c");
-            // createted is true when the mutex was not acquired within 200 ms, which means another
-            // copy already holds it.
-            bool createted = !mutex.WaitOne(200, false);
+            // alreadyRunning is true when the mutex was not acquired within 200 ms, which means
+            // another copy already holds it.
+            bool alreadyRunning = !mutex.WaitOne(200, false);
 
-            string argsstr = "";
+            string argsstr;
             // With no arguments argsstr is null, so no WM_COPYDATA is sent. Otherwise the
             // arguments are joined by spaces: "a" and "b" become "a b".
             if (args.Length <= 0)
                 argsstr = null;
             else
                 argsstr = string.Join(" ", args);
-            if (!createted)
+            if (!alreadyRunning)
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
