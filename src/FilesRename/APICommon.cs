@@ -14,7 +14,7 @@ namespace FilesRename
         {
             #region Variables & API functions
             public const int WM_COPYDATA = 0x4A;
-            private const Int32 WS_SHOWNORMAL = 1;
+            private const Int32 SW_SHOWNORMAL = 1;
 
             [DllImport("User32.dll")]
             private static extern Boolean ShowWindowAsync(IntPtr hWnd, Int32 cmdShow);
@@ -62,12 +62,12 @@ namespace FilesRename
             {
                 // ShowWindowAsync restores a minimized window before SetForegroundWindow tries to
                 // activate it.
-                ShowWindowAsync(instance.MainWindowHandle, WS_SHOWNORMAL);
+                ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNORMAL);
                 return SetForegroundWindow(instance.MainWindowHandle);
             }
             public static bool HandleRunningInstance(int hwnd)
             {
-                ShowWindowAsync((IntPtr)hwnd, WS_SHOWNORMAL);
+                ShowWindowAsync((IntPtr)hwnd, SW_SHOWNORMAL);
                 return SetForegroundWindow((IntPtr)hwnd);
             }
             public static bool SendMessageAndHandleInstance(string args)
@@ -78,7 +78,7 @@ namespace FilesRename
                     if (!string.IsNullOrEmpty(args))
                     {
                         CopyDataStruct cds;
-                        cds.dwData = (IntPtr)0;
+                        cds.dwData = IntPtr.Zero;
                         cds.lpData = args;
                         // The byte count uses the default ANSI code page to match the LPStr
                         // marshalling of lpData. The extra 1 covers the terminating null.
@@ -111,7 +111,7 @@ namespace FilesRename
                     if (!string.IsNullOrEmpty(args))
                     {
                         CopyDataStruct cds;
-                        cds.dwData = (IntPtr)0;
+                        cds.dwData = IntPtr.Zero;
                         cds.lpData = args;
                         cds.cbData = Encoding.Default.GetBytes(args).Length + 1;
                         SendMessage(instance, WM_COPYDATA, 0, ref cds);
@@ -128,9 +128,7 @@ namespace FilesRename
             /// </summary>
             public static string ReceiveMessage(ref Message m)
             {
-                CopyDataStruct cds = new CopyDataStruct();
-                Type t = cds.GetType();
-                cds = (CopyDataStruct)m.GetLParam(t);
+                CopyDataStruct cds = (CopyDataStruct)m.GetLParam(typeof(CopyDataStruct));
                 return cds.lpData;
             }
 
